@@ -84,9 +84,8 @@ namespace WELRIREX.Crew.ismdownloader
         static private void Error(string errorMsg)
         {
             Console.WriteLine("ERROR: " + errorMsg);
-            // GetDirectoryName strips the last folder from the system directory, e.g.
-            // C:\Windows\System32 becomes C:\Windows, where the Media folder sits.
-            string file = Path.GetDirectoryName(Environment.SystemDirectory) + "\\Media\\Windows Critical Stop.wav";
+            // The Windows folder, e.g. C:\Windows, where the Media folder sits.
+            string file = Environment.GetFolderPath(Environment.SpecialFolder.Windows) + "\\Media\\Windows Critical Stop.wav";
             // SND_ASYNC makes PlaySound return at once instead of blocking until the sound ends.
             PlaySound(file, IntPtr.Zero, PlaySoundFlags.SND_ASYNC | PlaySoundFlags.SND_FILENAME);
         }
@@ -94,7 +93,7 @@ namespace WELRIREX.Crew.ismdownloader
         static private void Done()
         {
             Console.WriteLine("Done");
-            string file = Path.GetDirectoryName(Environment.SystemDirectory) + "\\Media\\notify.wav";
+            string file = Environment.GetFolderPath(Environment.SpecialFolder.Windows) + "\\Media\\notify.wav";
             PlaySound(file, IntPtr.Zero, PlaySoundFlags.SND_ASYNC | PlaySoundFlags.SND_FILENAME);
         }
 
