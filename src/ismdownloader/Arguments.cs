@@ -80,7 +80,7 @@ namespace WELRIREX.Crew.ismdownloader
         /// </summary>
         private TimeSpan ParseTimeSpan(String value) // value = "hh:mm:ss"
         {
-            if (value[2] != ':' && value[5] != ':') throw new Exception("Invalid stop time format!");
+            if (value[2] != ':' || value[5] != ':') throw new Exception("Invalid stop time format!");
             byte hours, minutes, seconds;
             if (!byte.TryParse(value.Substring(0, 2), out hours)) throw new Exception("Invalid hours format!");
             if (!byte.TryParse(value.Substring(3, 2), out minutes)) throw new Exception("Invalid minutes format!");
