@@ -8,10 +8,9 @@ namespace WELRIREX.Crew.MKV
     {
         private DateTime _time;
         /// <summary>
-        /// The parsed date has no kind, so ToUniversalTime treats it as local time and the epoch
-        /// follows the machine's time zone.
+        /// The Matroska epoch, 2001-01-01T00:00:00 UTC, whatever the machine's time zone.
         /// </summary>
-        public readonly DateTime MinValue = DateTime.Parse("2001-01-01").ToUniversalTime();
+        public readonly DateTime MinValue = new DateTime(2001, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
         public DateTime Time { get => _time; set => _time = value; }
 
