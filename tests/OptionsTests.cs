@@ -73,15 +73,17 @@ namespace WELRIREX.Crew.Tests
         [Fact]
         public void AWorkingDirectoryMuxesAgainOffline()
         {
-            string folder = Runner.NewFolder();
+            string folder = Path.Combine(Runner.NewFolder(), "my recordings");
             using (MediaServer server = new MediaServer(Runner.Media))
                 new ISM(new Arguments(new[] { server.Url("vod.ism/Manifest"), Path.Combine(folder, "vod.mkv"), "-stopafter", "00:00:03" }));
 
             StringWriter output = new StringWriter();
             TextWriter console = Console.Out;
             Console.SetOut(output);
+            // Another reader holds a fragment open meanwhile.
+            FileStream reader = File.Open(Path.Combine(folder, "vod", "QualityLevels(60000)", "Fragments(video=464399)"), FileMode.Open, FileAccess.Read, FileShare.Read);
             try { new ISM(new Arguments(new[] { Path.Combine(folder, "vod", "manifest"), Path.Combine(folder, "again.mkv") })); }
-            finally { Console.SetOut(console); }
+            finally { Console.SetOut(console); reader.Close(); }
 
             Assert.Contains("Muxing from HDD", output.ToString());
             MkvReader recorded = new MkvReader(Path.Combine(folder, "vod.mkv")), muxed = new MkvReader(Path.Combine(folder, "again.mkv"));

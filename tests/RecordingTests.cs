@@ -10,7 +10,7 @@ namespace WELRIREX.Crew.Tests
         [Fact]
         public void RecordsAnOnDemandPresentationIntoAnMkv()
         {
-            string folder = Runner.NewFolder();
+            string folder = Path.Combine(Runner.NewFolder(), "my recordings");
             string output;
             using (MediaServer server = new MediaServer(Runner.Media))
                 Assert.Equal(0, Runner.Run(out output, null, server.Url("vod.ism/Manifest"), Path.Combine(folder, "vod.mkv")));

@@ -285,7 +285,7 @@ namespace WELRIREX.Crew.Mux
 
             // A manifest that exists as a local file switches to offline mode. Nothing is
             // downloaded, and fragments are read from the chunk URLs themselves.
-            if (File.Exists(manifestUri.AbsolutePath)) Download = false;
+            if (File.Exists(manifestUri.LocalPath)) Download = false;
 
             Uri newmanifestUri = manifestUri;
 
@@ -299,9 +299,8 @@ namespace WELRIREX.Crew.Mux
             }
 
             //Read manifest.
-            FileStream stream = new FileStream(newmanifestUri.AbsolutePath, FileMode.Open);
-            Manifest = ManifestInfo.ParseManifest(stream, manifestUri);
-            stream.Close();
+            using (FileStream stream = new FileStream(newmanifestUri.LocalPath, FileMode.Open, FileAccess.Read))
+                Manifest = ManifestInfo.ParseManifest(stream, manifestUri);
 
             ChangeState(MuxerState.InitializeCompleted);
         }
@@ -403,7 +402,7 @@ namespace WELRIREX.Crew.Mux
 
                     // A fragment file that does not exist ends that track for the rest of the
                     // recording.
-                    if (!File.Exists(loadUrl.AbsolutePath)) tracksToRecord[current].Online = false;
+                    if (!File.Exists(loadUrl.LocalPath)) tracksToRecord[current].Online = false;
 
                     if (tracksToRecord[current].Online)
                     {
@@ -411,7 +410,7 @@ namespace WELRIREX.Crew.Mux
                         ulong nextFragmentStart;
                         // If the fragment carries a tfrf entry, nextFragmentStart comes from it
                         // rather than from the end of the last sample.
-                        ParseFragment(loadUrl.AbsolutePath, trackEntries[current].Samples, tracksToRecord[current].TrackInfo.Stream.Type, startchunk, out nextFragmentStart);
+                        ParseFragment(loadUrl.LocalPath, trackEntries[current].Samples, tracksToRecord[current].TrackInfo.Stream.Type, startchunk, out nextFragmentStart);
 
                         //Update tracks.
                         tracksToRecord[current].NextChunk = nextFragmentStart;
@@ -542,9 +541,8 @@ namespace WELRIREX.Crew.Mux
         {
             // The whole box tree is built in the Fragment constructor, so the file is closed right
             // after.
-            FileStream stream = new FileStream(path, FileMode.Open);
-            Fragment fragment = new Fragment(stream);
-            stream.Close();
+            Fragment fragment;
+            using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read)) fragment = new Fragment(stream);
 
             MovieFragmentBox moof = fragment.GetBoxForID(ID.moof) as MovieFragmentBox;
             TrackFragmentBox traf = moof.GetBoxForID(ID.traf) as TrackFragmentBox;

@@ -48,7 +48,7 @@ namespace WELRIREX.Crew.ismdownloader
             {
                 arguments = new Arguments(args);
             }
-            catch (ArgumentException)
+            catch (Exception)
             {
                 // Help ends the process with exit code 1, so the ISM constructor below never
                 // receives null arguments.

@@ -7,7 +7,7 @@ namespace WELRIREX.Crew.ISO.MP4
     public class Fragment : Box
     {
         public Fragment(System.IO.Stream stream)
-            : base(stream, ID.unsupported, stream.Position, (ulong)stream.Length)
+            : base(stream, ID.unsupported, stream.Position, (ulong)(stream.Length - stream.Position))
         {
             GetSubBoxes(stream);
 

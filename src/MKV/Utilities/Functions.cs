@@ -494,8 +494,8 @@ namespace WELRIREX.Crew.MKV.Utilities
         /// Interleaves the samples of all tracks into Matroska clusters, appends each cluster to
         /// the file at path and returns one cue point per cluster. Cue positions are relative to
         /// segmentOffset. Output times are shifted so the earliest kept sample is at 0. The samples
-        /// are consumed: on return every track's Samples list is empty, and tracks that had none
-        /// have been removed.
+        /// are consumed: on return every track's Samples list is empty, and tracks that had none, or
+        /// none left after the trim, have been removed.
         /// </summary>
         public static Cues WriteClusters(string path, long segmentOffset, Tracks tracks)
         {
@@ -524,8 +524,8 @@ namespace WELRIREX.Crew.MKV.Utilities
 
             // Walks backwards so RemoveAt does not shift entries that have not been checked yet.
             // This changes the caller's Tracks: after the call, tracks that had no samples are
-            // gone. The trim and offset code below read Samples[0] of every entry without a count
-            // check and relies on this removal.
+            // gone. The start time code below reads Samples[0] of every entry without a count check
+            // and relies on this removal.
             int index = tracks.TrackEntries.Count;
             for (; index > 0; --index)
                 if (tracks.TrackEntries[index - 1].Samples.Count == 0)
@@ -562,6 +562,12 @@ namespace WELRIREX.Crew.MKV.Utilities
             for (index = 0; index < tracks.TrackEntries.Count; ++index)
                 while (tracks.TrackEntries[index].Samples.Count > 0 && tracks.TrackEntries[index].Samples[0].EndTime < minMaxStartTime)
                     tracks.TrackEntries[index].Samples.RemoveAt(0);
+
+            // A track whose samples all end before that point is left empty by the trim and is
+            // removed as well.
+            for (index = tracks.TrackEntries.Count; index > 0; --index)
+                if (tracks.TrackEntries[index - 1].Samples.Count == 0)
+                    tracks.TrackEntries.RemoveAt(index - 1);
 
             // Earliest remaining start after the trim. It becomes time zero of the output, so the
             // first cluster's Timecode is 0. Continuing the example above, the kept video sample

@@ -90,12 +90,13 @@ namespace WELRIREX.Crew.Windows.Media
         {
             // The file is opened on every call, and FileMode.Open throws if no file exists at
             // Path.
-            FileStream inputFile = new FileStream(this.Path , System.IO.FileMode.Open);
+            FileStream inputFile = new FileStream(this.Path , System.IO.FileMode.Open, FileAccess.Read);
             inputFile.Seek(this.Offset, System.IO.SeekOrigin.Begin);
             // Length is an Int32, so a single sample is at most int.MaxValue bytes.
             byte[] sample = new byte[this.Length];
-            inputFile.Read(sample ,0, this.Length);
+            int read = inputFile.Read(sample ,0, this.Length);
             inputFile.Close();
+            if (read != this.Length) throw new WELRIREX.Crew.ISO.MP4.MP4Exception("Sample ends outside the file!");
             return sample;
         }
     }

@@ -37,6 +37,8 @@ namespace WELRIREX.Crew.ISO.MP4.Utilities
             // A 32-bit size of 1 means the real size is in the 64-bit field that follows the type.
             if (length == 1) length = BitConverter.ToUInt64(ReadBytes(stream, 8), 0);
             else if (length == 0) length = (UInt64)(stream.Length - offset); // 0 means the box extends to the end of the file
+            // A box smaller than its own header would send the next read back to this header.
+            if (length < (UInt64)(stream.Position - offset)) throw new MP4Exception("Box is smaller than its header!");
             // A box whose declared end lies past the stream end is rejected, so a later seek to
             // offset + length stays inside the stream.
             if (offset + (Int64)length > stream.Length) throw new MP4Exception("Box ends outside the file!");
