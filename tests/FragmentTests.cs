@@ -31,7 +31,7 @@ namespace WELRIREX.Crew.Tests
         }
 
         [Fact]
-        public void MalformedSizesAreRefused()
+        public async Task MalformedSizesAreRefused()
         {
             // A trun without per-sample fields that counts more samples than bytes follow it.
             byte[] trun = Box("trun", new byte[] { 0, 0, 0, 0, 0xFF, 0xFF, 0xFF, 0xFF });
@@ -41,8 +41,8 @@ namespace WELRIREX.Crew.Tests
             byte[] box = Box("free", new byte[8]);
             box[3] = 1;
             Task<Exception> read = Task.Run(() => Record.Exception(() => new Fragment(new MemoryStream(box))));
-            Assert.True(read.Wait(10000));
-            Assert.IsType<MP4Exception>(read.Result);
+            Assert.Same(read, await Task.WhenAny(read, Task.Delay(10000)));
+            Assert.IsType<MP4Exception>(await read);
         }
     }
 }
