@@ -136,12 +136,6 @@ namespace WELRIREX.Crew.ISO.MP4
                 + (sample_size_present ? 4 : 0)
                 + (sample_flags_present ? 4 : 0)
                 + (sample_composition_time_offsets_present ? 4 : 0);
-            // With no per-sample fields nothing is read and every entry holds zeros, but each sample
-            // still takes at least one byte of the media data that follows in the stream.
-            if (bytes_per_sample == 0 && stream.CanSeek && sample_count > stream.Length - stream.Position)
-            {
-                throw new MP4Exception(String.Concat("Invalid TrackRunBox sample_count '", sample_count, "'!"));
-            }
             if (bytes_per_sample > 0)
             {
                 // This is the number of bytes left inside this box from the current position. When
@@ -158,6 +152,12 @@ namespace WELRIREX.Crew.ISO.MP4
                 {
                     throw new MP4Exception(String.Concat("Invalid TrackRunBox sample_count '", sample_count, "'!"));
                 }
+            }
+            else if (stream.CanSeek && sample_count > stream.Length - stream.Position)
+            {
+                // With no per-sample fields nothing is read and every entry holds zeros, but each
+                // sample still takes at least one byte of the media data that follows in the stream.
+                throw new MP4Exception(String.Concat("Invalid TrackRunBox sample_count '", sample_count, "'!"));
             }
 
             array = new Element[sample_count];
