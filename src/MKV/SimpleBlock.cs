@@ -77,46 +77,4 @@ namespace WELRIREX.Crew.MKV
 			return contents;
 		}
 	}
-
-	public class Cues
-	{
-		public readonly ID ID = ID.Cues;
-		public long Offset;
-		public List<CuePoint> CuePoints { get; internal set; }
-
-		public Cues()
-		{
-			this.CuePoints = new List<CuePoint>();
-		}
-
-		public byte[] GetBytes()
-		{
-			// If there are no cue points, this still writes a Cues element with an empty body.
-			byte[] contents = new byte[0];
-			for (int i = 0; i < CuePoints.Count; i++)
-				contents = Utils.CombineBytes(contents, CuePoints[i].GetBytes());
-			return new EBMLElement(this.ID, contents).GetBytes();
-		}
-	}
-
-	public class CuePoint
-	{
-		public readonly ID ID = ID.CuePoint;
-		public ulong CueTime { get; internal set; } // Absolute Timecode
-		public CueTrackPositions CueTrackPositions { get; internal set; } // Always just the one
-
-		public CuePoint(ulong cueTime, ulong cueTrack, ulong cueClusterPosition)
-		{
-			this.CueTime = cueTime;
-			this.CueTrackPositions = new CueTrackPositions(cueTrack, cueClusterPosition);
-		}
-
-		public byte[] GetBytes()
-		{
-			byte[] contents = new byte[0];
-			contents = Utils.CombineBytes(contents, new EBMLElement(ID.CueTime, new vint(CueTime).GetBytes()).GetBytes());
-			contents = Utils.CombineBytes(contents, this.CueTrackPositions.GetBytes());
-			return new EBMLElement(this.ID, contents).GetBytes();
-		}
-	}
 }
