@@ -34,7 +34,7 @@ namespace WELRIREX.Crew.MKV
             this.TimecodeScale = 1000000ul;
         }
 
-        public EBMLElement GetEMBLElement()
+        public EBMLElement GetEBMLElement()
         {
             List<EBMLElement> contents = new List<EBMLElement>();
 

@@ -27,9 +27,9 @@ namespace WELRIREX.Crew.MKV
         {
             List<EBMLElement> contents = new List<EBMLElement>();
             // Reserves 64 bytes of padding ahead of Info and Tracks.
-            contents.Add((new Void(64)).GetEMBLElement());
-            contents.Add(SegmentInfo.GetEMBLElement());
-            contents.Add(Tracks.GetEMBLElement());
+            contents.Add((new Void(64)).GetEBMLElement());
+            contents.Add(SegmentInfo.GetEBMLElement());
+            contents.Add(Tracks.GetEBMLElement());
 
             // Fixed size is required because MKV.Write rewrites this size once the clusters and
             // cues are appended.

@@ -19,7 +19,7 @@ namespace WELRIREX.Crew.MKV
             this.TrackEntries.Add(trackEntry);
         }
 
-        public EBMLElement GetEMBLElement()
+        public EBMLElement GetEBMLElement()
         {
             List<EBMLElement> contents = new List<EBMLElement>();
 

@@ -15,7 +15,7 @@ namespace WELRIREX.Crew.MKV
             this.Length = length;
         }
 
-        public EBMLElement GetEMBLElement()
+        public EBMLElement GetEBMLElement()
         {
             if (this.Length < 9)
                 throw new Exception("Void must be greater than or equal to 8 bytes!");
