@@ -15,13 +15,6 @@ namespace WELRIREX.Crew.Mux
     /// </summary>
     class ISM2MKV
     {
-        /// <summary>
-        /// Subscribers are never changed in place; the add and remove accessors swap in a new
-        /// combined delegate.
-        /// </summary>
-        private EventHandler durationChanged;
-        private EventHandler stateChanged;
-
         private MuxerState state;
         private ManifestInfo manifest;
         private DirectoryInfo workingDirectory;
@@ -101,69 +94,12 @@ namespace WELRIREX.Crew.Mux
         /// <summary>
         /// This event is raised when Duration property is changed.
         /// </summary>
-        public event EventHandler DurationChanged
-        {
-            add
-            {
-                // Combine into a new delegate and store it only if the field still holds the value
-                // read. If another thread changed it meanwhile, retry with the newer value.
-                EventHandler handler = durationChanged;
-                EventHandler previous;
-                do
-                {
-                    previous = handler;
-                    EventHandler handler2 = (EventHandler)Delegate.Combine(previous, value);
-                    handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref durationChanged, handler2, previous);
-                }
-                while (handler != previous);
-            }
-            remove
-            {
-                // Same retry loop as add. Removing a handler that is not subscribed leaves the
-                // delegate unchanged.
-                EventHandler handler = durationChanged;
-                EventHandler previous;
-                do
-                {
-                    previous = handler;
-                    EventHandler handler2 = (EventHandler)Delegate.Remove(previous, value);
-                    handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref durationChanged, handler2, previous);
-                }
-                while (handler != previous);
-            }
-        }
+        public event EventHandler DurationChanged;
 
         /// <summary>
         /// This event is raises when State property is changed.
         /// </summary>
-        public event EventHandler StateChanged
-        {
-            add
-            {
-                // Same compare-and-retry pattern as DurationChanged.
-                EventHandler handler = stateChanged;
-                EventHandler previous;
-                do
-                {
-                    previous = handler;
-                    EventHandler handler2 = (EventHandler)Delegate.Combine(previous, value);
-                    handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref stateChanged, handler2, previous);
-                }
-                while (handler != previous);
-            }
-            remove
-            {
-                EventHandler handler = stateChanged;
-                EventHandler previous;
-                do
-                {
-                    previous = handler;
-                    EventHandler handler2 = (EventHandler)Delegate.Remove(previous, value);
-                    handler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref stateChanged, handler2, previous);
-                }
-                while (handler != previous);
-            }
-        }
+        public event EventHandler StateChanged;
 
         /// <summary>
         /// Stop the recording process after some time.
@@ -476,9 +412,9 @@ namespace WELRIREX.Crew.Mux
 
             // Handlers run synchronously on the thread that changed the value, before that thread
             // continues.
-            if (durationChanged != null)
+            if (DurationChanged != null)
             {
-                durationChanged(this, new EventArgs());
+                DurationChanged(this, new EventArgs());
             }
         }
 
@@ -490,9 +426,9 @@ namespace WELRIREX.Crew.Mux
         {
             State = state;
 
-            if (stateChanged != null)
+            if (StateChanged != null)
             {
-                stateChanged(this, new EventArgs());
+                StateChanged(this, new EventArgs());
             }
         }
 
