@@ -206,12 +206,12 @@ namespace WELRIREX.Crew.ISO.MP4
         private void GetFlags()
         {
             // Bit masks for the trun flags.
-            data_offset_present = !((0x000001 & tr_flags) == 0x000000);
-            first_sample_flags_present = !((0x000004 & tr_flags) == 0x000000);
-            sample_duration_present = !((0x000100 & tr_flags) == 0x000000);
-            sample_size_present = !((0x000200 & tr_flags) == 0x000000);
-            sample_flags_present = !((0x000400 & tr_flags) == 0x000000);
-            sample_composition_time_offsets_present = !((0x000800 & tr_flags) == 0x000000);
+            data_offset_present = !(((uint)TrFlags.data_offset_present & tr_flags) == 0x000000);
+            first_sample_flags_present = !(((uint)TrFlags.first_sample_flags_present & tr_flags) == 0x000000);
+            sample_duration_present = !(((uint)TrFlags.sample_duration_present & tr_flags) == 0x000000);
+            sample_size_present = !(((uint)TrFlags.sample_size_present & tr_flags) == 0x000000);
+            sample_flags_present = !(((uint)TrFlags.sample_flags_present & tr_flags) == 0x000000);
+            sample_composition_time_offsets_present = !(((uint)TrFlags.sample_composition_time_offsets_present & tr_flags) == 0x000000);
         }
 
         #endregion Methods
