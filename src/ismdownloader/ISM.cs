@@ -22,9 +22,8 @@ namespace WELRIREX.Crew.ismdownloader
             {
                 case TrackSelectionMode.All:
                     // Replaces each stream's selection with every available track.
-                    foreach (StreamInfo _stream in muxer.Manifest.SelectedStreams)
+                    foreach (StreamInfo stream in muxer.Manifest.SelectedStreams)
                     {
-                        StreamInfo stream = _stream;
                         stream.SelectedTracks.Clear();
                         foreach (TrackInfo track in stream.AvailableTracks)
                             stream.SelectedTracks.Add(track);
@@ -33,9 +32,8 @@ namespace WELRIREX.Crew.ismdownloader
                 // Picks the last available track per stream. Throws if a stream has no available
                 // tracks.
                 case TrackSelectionMode.LowestQuality:
-                    foreach (StreamInfo _stream in muxer.Manifest.SelectedStreams)
+                    foreach (StreamInfo stream in muxer.Manifest.SelectedStreams)
                     {
-                        StreamInfo stream = _stream;
                         stream.SelectedTracks.Clear();
                         stream.SelectedTracks.Add(stream.AvailableTracks[stream.AvailableTracks.Count-1]);
                     }
@@ -50,7 +48,7 @@ namespace WELRIREX.Crew.ismdownloader
 
             // The key watcher is started only for live streams. For on-demand streams Record
             // returns when the download completes.
-            Thread stopThread = new Thread(new ThreadStart(StopRecoding));
+            Thread stopThread = new Thread(new ThreadStart(StopRecording));
 
             if (muxer.Manifest.IsLive)
             {
@@ -78,10 +76,10 @@ namespace WELRIREX.Crew.ismdownloader
             Console.WriteLine("Mux completed in " + DateTime.Now.Subtract(start).ToString());
         }
 
-        private void StopRecoding()
+        private void StopRecording()
         {
             // Intercepts the key so it is not echoed over the duration line.
-            ConsoleKeyInfo cki = Console.ReadKey(true);
+            Console.ReadKey(true);
             muxer.StopRecording();
         }
 
