@@ -23,8 +23,7 @@ namespace WELRIREX.Crew.MKV
 
         public byte[] GetBytes()
         {
-            byte[] data = new byte[0];
-            data = Functions.GetBytesForID(this.ID);
+            byte[] data = Functions.GetBytesForID(this.ID);
             // A fixed-size element always gets an 8-byte size field, so its size can be
             // overwritten later without shifting the following bytes. Other elements use
             // datasize.GetBytes instead.

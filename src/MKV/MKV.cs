@@ -44,7 +44,7 @@ namespace WELRIREX.Crew.MKV
             fs.Close();
             // The +12 skips the Segment's 4-byte ID and its 8-byte fixed size field, so clusters
             // are written relative to the segment data start.
-            Cues cues = Functions.WriteClusters(Path, (long)Segment.Offset + 12, Segment.Tracks);
+            Cues cues = Functions.WriteClusters(Path, Segment.Offset + 12, Segment.Tracks);
             fs = new FileStream(Path, FileMode.Append);
             // In append mode the position is the current file end, where the cues begin.
             cues.Offset = fs.Position;
@@ -56,10 +56,10 @@ namespace WELRIREX.Crew.MKV
             fs = new FileStream(Path, FileMode.Open);
             // The +5 skips the 4-byte ID and the first byte of the 8-byte size field. Only the
             // lower 7 bytes are overwritten.
-            fs.Seek((long)Segment.Offset + 5, SeekOrigin.Begin);
+            fs.Seek(Segment.Offset + 5, SeekOrigin.Begin);
             // Segment data runs from Offset+12 to the end of the file and now includes the
             // clusters and cues.
-            ulong datasize = (ulong)(fileInfo.Length - (long)Segment.Offset - 12);
+            ulong datasize = (ulong)(fileInfo.Length - Segment.Offset - 12);
             data = BitConverter.GetBytes(datasize);
             // BitConverter gives little-endian bytes on the usual platforms. EBML sizes are
             // big-endian.

@@ -283,7 +283,7 @@ namespace WELRIREX.Crew.Mux
 
             // Converts the seek position to manifest units, dropping fractions of a second, e.g.
             // 5.7 s at a timescale of 10,000,000 gives 50,000,000. With position zero this is 0.
-            ulong istart = ((ulong)position.Ticks / 10000000) * Manifest.TimeScale;
+            ulong istart = ((ulong)position.Ticks / TimeSpan.TicksPerSecond) * Manifest.TimeScale;
 
             //Find next chunk to record.
             for (int i = 0; i < tracksToRecord.Count; i++)
@@ -356,7 +356,7 @@ namespace WELRIREX.Crew.Mux
                     // 20,000,000 units give a timestamp of 2000 ms and a Duration of 2 s.
                     ulong durationChunk = tracksToRecord[current].NextChunk - beginchunk;
                     timestamp = Convert.ToSingle((durationChunk * 1000d / Manifest.TimeScale));
-                    ChangeDuration(new TimeSpan((long)(((double)durationChunk / (double)Manifest.TimeScale) * 10000000)));
+                    ChangeDuration(new TimeSpan((long)(((double)durationChunk / Manifest.TimeScale) * TimeSpan.TicksPerSecond)));
 
                     //Time of stopping expired.
                     if ((StopAfter.Ticks != 0 && Duration > StopAfter) || Stop) tracksToRecord[current].Online = false;

@@ -131,7 +131,7 @@ namespace WELRIREX.Crew.ISO.AVC
             indexOfResult += 5;
 
             // The reserved bits are set again, e.g. one SPS is written as 0xE1.
-            result[indexOfResult] = (byte)(0xe0 ^ (byte)numOfSequenceParameterSets); // number of sequence Parameter Set NALs
+            result[indexOfResult] = (byte)(0xe0 ^ numOfSequenceParameterSets); // number of sequence Parameter Set NALs
             indexOfResult += 1;
             for (byte i = 0; i < numOfSequenceParameterSets; i++)
             {
@@ -142,7 +142,7 @@ namespace WELRIREX.Crew.ISO.AVC
                 indexOfResult += sequenceParameterSetNALUnits[i].Length;
             }
 
-            result[indexOfResult] = (byte)numOfPictureParameterSets; // number of picture Parameter Set NALs
+            result[indexOfResult] = numOfPictureParameterSets; // number of picture Parameter Set NALs
             indexOfResult += 1;
             for (byte i = 0; i < numOfPictureParameterSets; i++)
             {
