@@ -502,8 +502,6 @@ namespace WELRIREX.Crew.Mux
                 }
             }
 
-            uint track_ID = tfhd.track_ID;
-
             // Samples lie back to back from the start of mdat's payload; 8 skips its size and type
             // header.
             long sampleOffset = mdat.Offset + 8;
