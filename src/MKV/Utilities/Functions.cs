@@ -1945,7 +1945,7 @@ namespace WELRIREX.Crew.MKV.Utilities
             /// Same search as above, but returns Codes[1], the T code. Dutch and Flemish give "nld"
             /// and French gives "fra", while English stays "eng".
             /// </summary>
-            public string GetTerminologyCCodeForLanguageID(LanguageID id)
+            public string GetTerminologyCodeForLanguageID(LanguageID id)
             {
                 for (int i = 0; i < languages.Length; i++)
                     if (languages[i].ID == id)
